@@ -1,0 +1,35 @@
+using System.IO;
+using System.Reflection;
+using BepInEx;
+using UnityEngine;
+using HarmonyLib;
+using BepInEx.Configuration;
+using System.Runtime;
+using OtherLoader;
+using UnityEngine.Networking;
+
+
+namespace ElreBex.Springfield_M1A_SOCOM_16_CQB
+{
+    public partial class Springfield_M1A_SOCOM_16_CQBPlugin : BaseUnityPlugin
+    {
+        /// <summary>
+        /// BasePath is set once per type in the static constructor, so it already holds the plugin
+        /// DLL's folder before Awake registers that folder with OtherLoader.
+        /// </summary>
+        static Springfield_M1A_SOCOM_16_CQBPlugin() => BasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+        private void Awake()
+        {
+            Logger = base.Logger;
+            LoadAssets();
+        }
+
+
+        private void LoadAssets() 
+        {
+            // Patches are applied before the asset registration that follows.
+            Harmony.CreateAndPatchAll(Assembly.GetExecutingAssembly(), "ElreBex.Springfield_M1A_SOCOM_16_CQB");
+            OtherLoader.OtherLoader.RegisterDirectLoad(BasePath, "ElreBex.Springfield_M1A_SOCOM_16_CQB", "", "", "h3vr.elrebex.m1asocom16cqb", "");
+        }
+    }
+}
