@@ -3,16 +3,16 @@ using System.Reflection;
 using BepInEx;
 using UnityEngine;
 using HarmonyLib;
-using BepInEx.Configuration;
 using System.Runtime;
 using OtherLoader;
-using UnityEngine.Networking;
 
 
 namespace ElreBex.Springfield_M1A_SOCOM_16_CQB
 {
     public partial class Springfield_M1A_SOCOM_16_CQBPlugin : BaseUnityPlugin
     {
+        private static readonly string BasePath;
+        internal new static BepInEx.Logging.ManualLogSource Logger;
         /// <summary>
         /// BasePath is set once per type in the static constructor, so it already holds the plugin
         /// DLL's folder before Awake registers that folder with OtherLoader.
